@@ -5,5 +5,4 @@ public class UIButton : MonoBehaviour {
 	public static UIButton current; // the button being tapped
 }
 
-public class UISprite : MonoBehaviour {
-}
+public class UISprite : MonoBehaviour { }

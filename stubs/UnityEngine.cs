@@ -36,7 +36,7 @@ namespace UnityEngine {
 	public enum KeyCode { Escape }
 
 	public static class Input {
-		public static KeyCode? held; // the key the host holds down this frame
+		public static KeyCode? held;
 		public static bool GetKey (KeyCode key) { return held == key; }
 	}
 
@@ -44,8 +44,7 @@ namespace UnityEngine {
 		public static void Log (object message) { Console.WriteLine (message); }
 	}
 
-	public class AsyncOperation {
-	}
+	public class AsyncOperation { }
 
 	public static class Application {
 		public static event Action quitting;
