@@ -43,7 +43,7 @@ public class MenuController : MonoBehaviour {
 				levellocked [0].SetActive (PlayerPrefs.GetInt ("levelLocked") > 1 ? false : true);
 				levellocked [1].SetActive (PlayerPrefs.GetInt ("levelLocked") > 2 ? false : true);
 				levellocked [2].SetActive (PlayerPrefs.GetInt ("levelLocked") > 3 ? false : true);
-				tankLock [0].SetActive (PlayerPrefs.GetInt ("tankUnlocked") > 1 ? false : true);
+				tankLock [0].SetActive (PlayerPrefs.GetInt ("levelLocked") > 1 ? false : true);
 
 		}
 

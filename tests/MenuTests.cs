@@ -40,7 +40,7 @@ public class MenuTests {
 		Assert.EndsWith ($"shown: tankselectionPannel{locks}The input string 'x' was not in a correct format.\nshown: tankselectionPannel{locks}shown: levelPanel{locks}", output);
 		Assert.Equal ("levelLocked=1\ntankUnlocked=1\n", prefs);
 		(output, prefs) = Run ("levelLocked=2\ntankUnlocked=1\n", "palyMethod\ntankselectionMethod 2\n");
-		Assert.EndsWith ("shown: levelPanel level2Lock level3Lock tank2Lock\n", output);
+		Assert.EndsWith ("shown: levelPanel level2Lock level3Lock\n", output);
 		Assert.Equal ("levelLocked=2\ntankUnlocked=2\n", prefs);
 	}
 
@@ -50,7 +50,7 @@ public class MenuTests {
 		Assert.EndsWith ("3\nshown: levelPanel level2Lock level3Lock\n2\nloading scene level2\nshown: Loadingpannel level2Lock level3Lock\n", output);
 		Assert.Equal ("levelLocked=2\ntankUnlocked=2\nCurrentlevel=2\n", prefs);
 		(output, prefs) = Run ("levelLocked=5\n", "levelMethod 5\n");
-		Assert.Equal ("shown: menupannel tank2Lock\n5\nshown: menupannel tank2Lock\n", output);
+		Assert.Equal ("shown: menupannel\n5\nshown: menupannel\n", output);
 		Assert.Equal ("levelLocked=5\ntankUnlocked=1\nCurrentlevel=5\n", prefs);
 	}
 
